@@ -31,7 +31,6 @@ namespace CustomAction_U2ODBC
             base.OnAfterInstall(savedState);
             try
             {
-                base.OnBeforeInstall(savedState);
                 string strInstallPathStr = Context.Parameters["TARGETDIR"];
                 // With no TARGETDIR parameter the step does nothing and reports no error.
                 if (strInstallPathStr != null)

@@ -29,7 +29,7 @@ namespace U2ODBC_Tester {
             }
             else {
                 // Get the value of the registry key from the Registry (32-bit).
-                m_strInstalledProductsKey = m_strRootKey32 + @"\" + m_strUniClient;
+                m_strInstalledProductsKey = m_strRootKey64 + @"\" + m_strUniClient;
             }
         }
 
