@@ -38,8 +38,8 @@ namespace U2ODBC_Tester {
         /// </summary>
         internal List<UciDataSourceInfo> GetUciDataSourceInfo() {
             List<UciDataSourceInfo> lstUciDataSourceInfo = new List<UciDataSourceInfo>();
-            List<string> lstItemsAll = new List<string>(); ;
-            List<string> lstServerTypeAll = new List<string>(); ;
+            List<string> lstItemsAll = new List<string>();
+            List<string> lstServerTypeAll = new List<string>();
 
             try {
                 string strUciCfgFile = string.Empty;
@@ -56,10 +56,8 @@ namespace U2ODBC_Tester {
                         // The file is read line by line as the loop runs, so a read error surfaces
                         // inside the loop and is caught below, leaving the result empty.
                         var lines = File.ReadLines(strUciCfgFile);
-                        string strLine;
                         foreach (String sLine in lines) {
-                            strLine = sLine;                        // read the line...
-                            string strReturnLine = strLine; // do this because a foreach loop and a modified collection may generate an exception
+                            string strReturnLine = sLine; // do this because a foreach loop and a modified collection may generate an exception
                             // If the Key (Entry Name) is embedded in <>, then extract line
                             if (strReturnLine.Contains("<")) {
                                 // Any line containing '<' counts as a data source name, and every
@@ -75,7 +73,6 @@ namespace U2ODBC_Tester {
                                 // gives "UNIDATA" once the spaces are removed, while a line with a
                                 // second '=' is dropped.
                                 if (strDbmsTypeLines != null && strDbmsTypeLines.Length == 2) {
-                                    string strDbmsKey = strDbmsTypeLines[0];
                                     string strDbmsType = strDbmsTypeLines[1];
                                     strDbmsType = strDbmsType.Replace(" ", string.Empty);
                                     lstServerTypeAll.Add(strDbmsType);
@@ -88,20 +85,18 @@ namespace U2ODBC_Tester {
                 // Names and server types are paired by position, so the nth name gets the nth
                 // DBMSTYPE. If the counts differ, for example when a DBMSTYPE line was skipped, no
                 // pairs are made and the list comes back empty.
-                if ((lstItemsAll.Count == lstServerTypeAll.Count)) {
+                if (lstItemsAll.Count == lstServerTypeAll.Count) {
                     int iIndex = 0;
                     foreach (String sLine in lstItemsAll) {
-                        string strReturnLine = sLine;                        // read the line...
-                        UciDataSourceInfo RecordSets = new UciDataSourceInfo();
-                        RecordSets.m_DataSourceName = strReturnLine;
-                        RecordSets.m_ServerType = lstServerTypeAll[iIndex++];
-                        lstUciDataSourceInfo.Add(RecordSets);
+                        UciDataSourceInfo uciDataSourceInfo = new UciDataSourceInfo();
+                        uciDataSourceInfo.m_DataSourceName = sLine;
+                        uciDataSourceInfo.m_ServerType = lstServerTypeAll[iIndex++];
+                        lstUciDataSourceInfo.Add(uciDataSourceInfo);
                     }
                 }
             }
-            catch (Exception e) {
+            catch (Exception) {
                 // Every exception ends here, and the list is returned as it stands.
-                string strError = e.Message;
             }
             return lstUciDataSourceInfo;
 
