@@ -50,10 +50,9 @@ namespace CustomAction_U2ODBC
                         strConfigPathStr = strInstallPathStr.Replace("U2ODBC_32bit", "Config");
                     }
                     
-                    bool exists = System.IO.Directory.Exists(strConfigPathStr);
                     // An existing folder is left alone, so an existing uci.config is never
                     // overwritten, and a missing one is not created.
-                    if (!exists)
+                    if (!System.IO.Directory.Exists(strConfigPathStr))
                     {
                         System.IO.Directory.CreateDirectory(strConfigPathStr);
 
